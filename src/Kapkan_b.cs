@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class Kapkan_b : MonoBehaviour
+{
+    public bool yes;
+
+    public GameObject someObject, someObject2;
+
+    private void OnTriggerEnter(Collider collision)
+    {
+        // Only an object named "Bob" springs the trap. Both targets need the matching component,
+        // or GetComponent returns null here.
+        if (collision.gameObject.name == "Bob")
+        {
+            Kapkan_L go = someObject.GetComponent<Kapkan_L>();
+            go.go = true;
+
+            Kapkan_R go2 = someObject2.GetComponent<Kapkan_R>();
+            go2.go = true;
+
+        }
+    }
+}
