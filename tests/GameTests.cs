@@ -48,6 +48,11 @@ public class GameTests
         return colission;
     }
 
+    static bool[] Active(Colission colission)
+    {
+        return new[] { colission.camera.activeSelf, colission.camera2.activeSelf, colission.camera3.activeSelf };
+    }
+
     [Fact]
     public void ControllerWalksRunsAndReturnsToIdle()
     {
@@ -114,13 +119,13 @@ public class GameTests
         colission.camera3.SetActive(false);
 
         Touch(colission.gameObject, "Camera_Top");
-        Assert.Equal(new[] { false, true, false }, new[] { colission.camera.activeSelf, colission.camera2.activeSelf, colission.camera3.activeSelf });
+        Assert.Equal(new[] { false, true, false }, Active(colission));
         Touch(colission.gameObject, "Camera_B");
-        Assert.Equal(new[] { true, false, false }, new[] { colission.camera.activeSelf, colission.camera2.activeSelf, colission.camera3.activeSelf });
+        Assert.Equal(new[] { true, false, false }, Active(colission));
         Assert.Null(GameObject.Find("Cameras plank"));
         Touch(colission.gameObject, "Camera_Top");
         Touch(colission.gameObject, "Rope");
-        Assert.Equal(new[] { false, false, true }, new[] { colission.camera.activeSelf, colission.camera2.activeSelf, colission.camera3.activeSelf });
+        Assert.Equal(new[] { false, false, true }, Active(colission));
     }
 
     [Fact]
