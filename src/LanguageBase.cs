@@ -178,7 +178,7 @@ public class LanguageBase : MonoBehaviour
             EffectsOff = "ВЫКЛ";
             DrawingMax = "МАКС";
             DrawingMin = "МИН";
-            LanguageEng = "РУС";
+            LanguageEng = "АНГ";
             LanguageRus = "РУС";
 
             Priz_text = "Хочешь бесплатно получить \n         х5 ?\n  Посмотри видео и получишь подарок!";

@@ -180,6 +180,7 @@ public class GameTests
         language.Translate("rus");
         Assert.Equal("Играть", language.NewGame);
         Assert.Equal("Чувстви-\nтельность", language.sensitivity);
+        Assert.NotEqual(language.LanguageRus, language.LanguageEng);
         language.Translate("ENG");
         language.Translate(null);
         Assert.Equal("Играть", language.NewGame);
