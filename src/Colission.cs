@@ -18,7 +18,7 @@ public class Colission : MonoBehaviour
         if (collision.gameObject.name == "Box012")
         {
             // Unparent the camera first so it is not destroyed along with this object's children.
-            camera.gameObject.transform.parent = null;
+            camera.transform.parent = null;
             gg = true;
             Destroy(gameObject);
             // Destroy is deferred to the end of the frame, so transform.position is still valid
@@ -28,7 +28,7 @@ public class Colission : MonoBehaviour
 
         if (collision.gameObject.name == "Traps")
         {
-            camera2.gameObject.transform.parent = null;
+            camera2.transform.parent = null;
             gg = true;
             Destroy(gameObject);
             Instantiate(poof, transform.position + new Vector3(0.0f, 1.5f, 0f), Quaternion.identity);
@@ -53,7 +53,7 @@ public class Colission : MonoBehaviour
         if (collision.gameObject.name == "kapkan")
         {
 
-            camera.gameObject.transform.parent = null;
+            camera.transform.parent = null;
             Destroy(gameObject);
             Instantiate(poof, transform.position + new Vector3(0.0f, 1.5f, 0f), Quaternion.identity);
         }
@@ -68,7 +68,7 @@ public class Colission : MonoBehaviour
         if (collision.gameObject.name == "Arrow3")
         {
             Instantiate(poof, transform.position + new Vector3(0.0f, 1.5f, 0f), Quaternion.identity);
-            camera3.gameObject.transform.parent = null;
+            camera3.transform.parent = null;
             Destroy(gameObject);
             Destroy(collision.gameObject);
         }

@@ -65,7 +65,7 @@ public class LanguageBase : MonoBehaviour
     {
         // Keeps this object and its strings across scene loads. Unity applies this only to root
         // GameObjects.
-        DontDestroyOnLoad(transform.gameObject);
+        DontDestroyOnLoad(gameObject);
         // Each instance starts in English, overwriting any language set on it before Start.
         Translate("eng");
     }
