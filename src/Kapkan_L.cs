@@ -8,7 +8,7 @@ public class Kapkan_L : MonoBehaviour
     void Update()
     {
         // One-shot flag. Plays once and clears, so setting it again replays the clip.
-        if (go == true)
+        if (go)
         {
             GetComponent<Animation>().Play("kapkan_l");
             go = false;

@@ -12,11 +12,8 @@ public class Kapkan_b : MonoBehaviour
         // or GetComponent returns null here.
         if (collision.gameObject.name == "Bob")
         {
-            Kapkan_L go = someObject.GetComponent<Kapkan_L>();
-            go.go = true;
-
-            Kapkan_R go2 = someObject2.GetComponent<Kapkan_R>();
-            go2.go = true;
+            someObject.GetComponent<Kapkan_L>().go = true;
+            someObject2.GetComponent<Kapkan_R>().go = true;
 
         }
     }
