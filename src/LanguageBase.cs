@@ -73,9 +73,9 @@ public class LanguageBase : MonoBehaviour
     /// Codes match exactly and case-sensitively. Any value other than "eng" or "rus", including
     /// null, leaves every field unchanged.
     /// </summary>
-    public void Translate(string leng)
+    public void Translate(string languageCode)
     {
-        if (leng == "eng")
+        if (languageCode == "eng")
         {
             NewGame = "Play";
             Character = "Characters";
@@ -137,7 +137,7 @@ public class LanguageBase : MonoBehaviour
             sensitivity = "Sensitivity";
         }
                               
-        if (leng == "rus")    
+        if (languageCode == "rus")    
         {                     
             NewGame = "Играть";
             Character = "Персонажи";
